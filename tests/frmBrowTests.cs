@@ -71,7 +71,7 @@ namespace tsCrmrivalsUI.Tests
         }
 
         [Fact]
-        public void Open_DatabaseUnreadable_ShowsMessageAndStopsLoad()
+        public void DatabaseUnreadable_ShowsMessage_LoadStops()
         {
             Execute("alter table code rename to code_x");
             try
@@ -87,6 +87,17 @@ namespace tsCrmrivalsUI.Tests
                 Execute("alter table code_x rename to code");
             }
             Assert.Contains(mMessages, m => m != null && m.Contains("no such table: code"));
+
+            Execute("alter table tcrmrivals rename to tcrmrivals_x");
+            try
+            {
+                Run("1", frm => Ctl<clsSelectText>(frm, "stxttcrmrivals_no").DroppedDown = true);
+            }
+            finally
+            {
+                Execute("alter table tcrmrivals_x rename to tcrmrivals");
+            }
+            Assert.Contains(mMessages, m => m != null && m.Contains("no such table: tcrmrivals"));
         }
         #endregion
 
