@@ -82,7 +82,7 @@ namespace tsCrmrivalsUI
                 // The combo box is filled first, then the select text, then SaveData;
                 // SetSaveClsIni binds these controls, so it must run last. The first step that
                 // does not return "0" shows its message and stops the rest.
-                BackFlag = this.SetCoboBoxIni();
+                BackFlag = this.SetComboBoxIni();
 
                 if (BackFlag != "0")
                 {
@@ -129,7 +129,7 @@ namespace tsCrmrivalsUI
                 // up in SetSelectText.
                 mSaveData.AddFields("tcrmrivals_no", clsSaveData.tsFieldType.tsChar, this.stxttcrmrivals_no, "like", "", "", "", null, 0, 1, "", this.lbltcrmrivals_no, "单号", 1, 0, 0);
                 // Threat level is a number matched with "=", with -1 as its empty value, which
-                // matches the SelectedIndex of -1 set in SetCoboBoxIni.
+                // matches the SelectedIndex of -1 set in SetComboBoxIni.
                 mSaveData.AddFields("tcrmrivals_threatstate", clsSaveData.tsFieldType.tsNumber, this.ntxtcrmrivals_threatstate, "=", "", "", "", null, 0, 1, -1, this.lbltcrmrivals_threatstate, "威胁等级", 2, 0, 1);
                 mSaveData.AddFields("tcrmrivals_company", clsSaveData.tsFieldType.tsChar, this.txttcrmrivals_company, "like", "", "", "", null, 0, 1, "", this.lbltcrmrivals_company, "对手公司名称", 3, 0, 0);
                 mSaveData.AddFields("tcrmrivals_employe", clsSaveData.tsFieldType.tsChar, this.txttcrmrivals_employe, "like", "", "", "", null, 0, 1, "", this.lbltcrmrivals_employe, "公司法人", 4, 0, 1);
@@ -165,7 +165,7 @@ namespace tsCrmrivalsUI
         #endregion
 
         #region 初始化下拉菜单
-        private string SetCoboBoxIni()
+        private string SetComboBoxIni()
         {
             string strSql = "";
             try
