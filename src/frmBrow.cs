@@ -53,10 +53,9 @@ namespace tsCrmrivalsUI
         {
             // Returns "0" even though Where is reset in FormClosing, because ToolState is not
             // Filter here.
-            string ERRflag = "0";
             this.Close();
 
-            return ERRflag;
+            return "0";
         }
 
         private void tlsTs_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
@@ -195,7 +194,6 @@ namespace tsCrmrivalsUI
         {
             string strWhere = "";
             string strOrderby = "";
-            string BackFlag = "0";
 
             try
             {
@@ -205,7 +203,7 @@ namespace tsCrmrivalsUI
                 strOrderby = " order by tcrmrivals_no asc ";
                 base.SetSelectParam(this.stxttcrmrivals_no, "C01100000", "tcrmrivals_no", "tcrmrivals_no", strWhere, strOrderby, true, false);
 
-                return BackFlag;
+                return "0";
             }
             catch (Exception ex)
             {
